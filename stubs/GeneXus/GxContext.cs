@@ -48,8 +48,6 @@ namespace GeneXus.Application
          {"GXM_sucdeleted", "Los datos fueron eliminados"},
          {"GXM_unexp", "Error inesperado"}
       };
-      public string Theme ;
-
       public msglist GX_msglist { get; set; } = new msglist();
 
       public LocalUtil localUtil { get; } = new LocalUtil();
@@ -92,9 +90,9 @@ namespace GeneXus.Application
          DataStores.ForEach( ds => ds.Close( )) ;
       }
 
+      /* A business component shows nothing, so no theme applies. */
       public void SetDefaultTheme( string name )
       {
-         Theme = name ;
       }
 
    }

@@ -59,23 +59,9 @@ namespace GeneXus.Utils
 
    }
 
+   /* What a business component is to its caller; the caller calls it through its own class. */
    public interface IGxSilentTrn
    {
-      void SetSDT( GxSilentTrnSdt sdt ,
-                   short sdtToBc ) ;
-
-      void LoadKey( Object[] obj ) ;
-
-      void Save( ) ;
-
-      void Check( ) ;
-
-      void GetInsDefault( ) ;
-
-      int Errors( ) ;
-
-      msglist GetMessages( ) ;
-
    }
 
    public class GxSilentTrnSdt

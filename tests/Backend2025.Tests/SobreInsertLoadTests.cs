@@ -21,6 +21,18 @@ namespace GeneXus.Programs
       }
 
       [Fact]
+      public void AMainComponentLeavesUncommittedWorkUndoneAtCleanup( )
+      {
+         sobre_bc bc = new sobre_bc( ) ;
+         bc.initialize( ) ;
+         bc.SetSDT( NewSobre( bc.context), 0) ;
+         bc.Save( ) ;
+         Assert.Equal( 0, bc.Errors( )) ;
+         bc.cleanup( ) ;
+         Assert.Equal( 0L, bc.context.GetDataStore( "Default").Command( "SELECT count(*) FROM Sobre", false).ExecuteScalar( )) ;
+      }
+
+      [Fact]
       public void InsertRefusesWhatTheRulesForbidAndWritesNothing( )
       {
          GxContext context = NewContext( ) ;
@@ -42,7 +54,7 @@ namespace GeneXus.Programs
          bc.Save( ) ;
          AssertError( bc, context.GetMessage( "GXM_noupdate", ""), "DuplicatePrimaryKey") ;
          context.RollbackDataStores( "Tests") ;
-         Assert.Null( Stored( )) ;
+         Assert.Equal( ";", Stored( )) ;
 
          InsertSobre( ) ;
          bc.SetSDT( NewSobre( context), 0) ;
@@ -94,7 +106,7 @@ namespace GeneXus.Programs
          bc.Check( ) ;
          Assert.Equal( 0, bc.Errors( )) ;
          context.CommitDataStores( "Tests") ;
-         Assert.Null( Stored( )) ;
+         Assert.Equal( ";", Stored( )) ;
 
          sobre.gxTpr_Empresaid = 9 ;
          bc.Check( ) ;

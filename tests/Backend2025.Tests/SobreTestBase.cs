@@ -61,9 +61,10 @@ namespace GeneXus.Programs
          context.CloseConnections( ) ;
       }
 
+      /* Every Sobre as estado|enviado, then every line as motivo=glosa. */
       protected static string Stored( )
       {
-         return Scalar( "SELECT (SELECT group_concat(SobreEstado || '|' || SobreEnviado, ',') FROM Sobre) || ';' || (SELECT group_concat(SobreMotivo || '=' || SobreGlosa, ',') FROM (SELECT * FROM SobreRechazoDGI ORDER BY SobreMotivo))") as string ;
+         return Scalar( "SELECT ifnull((SELECT group_concat(SobreEstado || '|' || SobreEnviado, ',') FROM Sobre), '') || ';' || ifnull((SELECT group_concat(SobreMotivo || '=' || SobreGlosa, ',') FROM (SELECT * FROM SobreRechazoDGI ORDER BY SobreMotivo)), '')") as string ;
       }
 
       protected static void AddLine( SdtSobre sobre ,
@@ -77,7 +78,7 @@ namespace GeneXus.Programs
       }
 
       /* The Sobre (1, 100) with the lines E01 and E05, not yet saved. */
-      protected static SdtSobre NewSobre( GxContext context )
+      protected static SdtSobre NewSobre( IGxContext context )
       {
          SdtSobre sobre = new SdtSobre( context) ;
          sobre.gxTpr_Empresaid = 1 ;

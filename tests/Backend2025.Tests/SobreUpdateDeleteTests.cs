@@ -80,7 +80,7 @@ namespace GeneXus.Programs
          bc.Save( ) ;
          context.CommitDataStores( "Tests") ;
          AssertMessage( bc, context, "GXM_sucdeleted") ;
-         Assert.Null( Stored( )) ;
+         Assert.Equal( ";", Stored( )) ;
       }
 
       [Fact]
