@@ -113,7 +113,8 @@ namespace GeneXus.Data.NTier
 
    /* Runs a helper's cursors on the context's Default data store. A bool in the parameters is the null flag of the value
       after it. A select puts its current row into element 0 of each buffer of the cursor; a bool[] buffer after a value
-      gets that column's null flag. Status: 101 no row or end of scan, 1 duplicate key on insert, 0 otherwise. */
+      gets that column's null flag. Status: 101 no row or end of scan, 1 duplicate key on insert, 0 otherwise (SQLite
+      locks the file, never a row, so 103 never comes). */
    public class DataStoreProvider : IDataStoreProvider
    {
       GxDataStore dataStore ;
