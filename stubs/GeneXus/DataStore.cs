@@ -119,6 +119,7 @@ namespace GeneXus.Data.NTier
    {
       GxDataStore dataStore ;
       string[] cursors ;
+      string[][] names ;
       Object[][] buffers ;
       List<Object[]>[] rows ;
       int[] position ;
@@ -130,6 +131,7 @@ namespace GeneXus.Data.NTier
       {
          dataStore = context.GetDataStore( "Default") ;
          cursors = helper.getCursors( ) ;
+         names = cursors.Select( sql => Regex.Matches( sql, @"@\w+").Select( m => m.Value).Distinct( ).ToArray( )).ToArray( ) ;
          this.buffers = buffers ;
          rows = new List<Object[]>[cursors.Length] ;
          position = new int[cursors.Length] ;
@@ -142,7 +144,6 @@ namespace GeneXus.Data.NTier
          string sql = cursors[cursor] ;
          bool select = sql.StartsWith( "SELECT", StringComparison.Ordinal) ;
          SqliteCommand cmd = dataStore.Command( sql, ! select) ;
-         string[] names = Regex.Matches( sql, @"@\w+").Select( m => m.Value).Distinct( ).ToArray( ) ;
          int n = 0 ;
          bool isNull = false ;
          foreach ( Object parm in parms )
@@ -152,7 +153,7 @@ namespace GeneXus.Data.NTier
                isNull = (bool)parm ;
                continue;
             }
-            cmd.Parameters.AddWithValue( names[n++], isNull ? DBNull.Value : parm) ;
+            cmd.Parameters.AddWithValue( names[cursor][n++], isNull ? DBNull.Value : parm) ;
             isNull = false ;
          }
          if ( select )

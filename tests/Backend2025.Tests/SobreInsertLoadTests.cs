@@ -70,9 +70,7 @@ namespace GeneXus.Programs
          InsertSobre( ) ;
          GxContext context = NewContext( ) ;
          SdtSobre sobre = new SdtSobre( context) ;
-         sobre_bc bc = NewBc( context, sobre) ;
-         bc.LoadKey( new Object[] {1L, 100L}) ;
-         Assert.Equal( 0, bc.Errors( )) ;
+         Assert.Equal( 0, LoadSobre( context, sobre).Errors( )) ;
          Assert.Equal( "UPD", sobre.gxTpr_Mode) ;
          Assert.Equal( "1 100 2025-03-14 00:00:00 2025-03-14 10:30:00 <CFE/> 219999830019 1 AE A-100 0 1", string.Join( " ", sobre.gxTpr_Empresaid, sobre.gxTpr_Sobreid, sobre.gxTpr_Sobrefecha.ToString( "yyyy-MM-dd HH:mm:ss"), sobre.gxTpr_Sobrefechahora.ToString( "yyyy-MM-dd HH:mm:ss"), sobre.gxTpr_Sobrexmlgenerado, sobre.gxTpr_Sobreidreceptor, sobre.gxTpr_Sobreenviado, sobre.gxTpr_Sobreestado, sobre.gxTpr_Sobreidunico, sobre.gxTpr_Sobreidunico_N, sobre.gxTpr_Sobrefechainvocaws_N)) ;
          Assert.Equal( DateTime.MinValue, sobre.gxTpr_Sobrefechainvocaws) ;

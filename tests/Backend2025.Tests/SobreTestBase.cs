@@ -44,6 +44,15 @@ namespace GeneXus.Programs
          return bc ;
       }
 
+      /* Loads the Sobre (1, 100) into sobre. */
+      protected static sobre_bc LoadSobre( GxContext context ,
+                                           SdtSobre sobre )
+      {
+         sobre_bc bc = NewBc( context, sobre) ;
+         bc.LoadKey( new Object[] {1L, 100L}) ;
+         return bc ;
+      }
+
       /* Reads one value on a context of its own, so that only what was committed is seen. */
       protected static object Scalar( string sql )
       {

@@ -11,14 +11,6 @@ namespace GeneXus.Programs
          InsertSobre( ) ;
       }
 
-      static sobre_bc LoadSobre( GxContext context ,
-                                 SdtSobre sobre )
-      {
-         sobre_bc bc = NewBc( context, sobre) ;
-         bc.LoadKey( new Object[] {1L, 100L}) ;
-         return bc ;
-      }
-
       [Fact]
       public void UpdateSavesChangesAndLines( )
       {
