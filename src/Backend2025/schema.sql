@@ -1,8 +1,8 @@
-CREATE TABLE Empresa (
+CREATE TABLE IF NOT EXISTS Empresa (
    EmpresaId INTEGER NOT NULL PRIMARY KEY
 );
 
-CREATE TABLE Sobre (
+CREATE TABLE IF NOT EXISTS Sobre (
    EmpresaId INTEGER NOT NULL,
    SobreId INTEGER NOT NULL,
    SobreFecha DATE NOT NULL,
@@ -22,7 +22,7 @@ CREATE TABLE Sobre (
    PRIMARY KEY (EmpresaId, SobreId)
 );
 
-CREATE TABLE SobreRechazoDGI (
+CREATE TABLE IF NOT EXISTS SobreRechazoDGI (
    EmpresaId INTEGER NOT NULL,
    SobreId INTEGER NOT NULL,
    SobreMotivo TEXT NOT NULL,
@@ -30,7 +30,7 @@ CREATE TABLE SobreRechazoDGI (
    PRIMARY KEY (EmpresaId, SobreId, SobreMotivo)
 );
 
-CREATE TABLE FECab (
+CREATE TABLE IF NOT EXISTS FECab (
    EmpresaId INTEGER NOT NULL,
    FEFechaAlta DATE NOT NULL,
    FECabId INTEGER NOT NULL,
