@@ -3,7 +3,8 @@ using GeneXus.Application;
 using GeneXus.Utils;
 namespace GeneXus.Programs
 {
-   /* The transaction Sobre as a business component's SDT: an envelope of electronic invoices sent to the DGI. */
+   /* The transaction Sobre as a business component's SDT: an envelope of electronic invoices sent to the DGI. Setting a
+      nullable attribute's value clears its null flag (_N). */
    public class SdtSobre : GxSilentTrnSdt
    {
       protected string gxTv_SdtSobre_Mode = "" ;
@@ -46,7 +47,7 @@ namespace GeneXus.Programs
 
       public string gxTpr_Mode { get { return gxTv_SdtSobre_Mode ; } set { gxTv_SdtSobre_Mode = value ; } }
       public long gxTpr_Empresaid { get { return gxTv_SdtSobre_Empresaid ; } set { gxTv_SdtSobre_Empresaid = value ; } }
-      public long gxTpr_Sobreid { get { return gxTv_SdtSobre_Sobreid ; } set { gxTv_SdtSobre_Sobreid = value ; } }
+      public long gxTpr_Sobreid { get { return gxTv_SdtSobre_Sobreid ; } set { gxTv_SdtSobre_Sobreid_N = 0 ; gxTv_SdtSobre_Sobreid = value ; } }
       public DateTime gxTpr_Sobrefecha { get { return gxTv_SdtSobre_Sobrefecha ; } set { gxTv_SdtSobre_Sobrefecha = value ; } }
       public DateTime gxTpr_Sobrefechahora { get { return gxTv_SdtSobre_Sobrefechahora ; } set { gxTv_SdtSobre_Sobrefechahora = value ; } }
       public string gxTpr_Sobrexmlgenerado { get { return gxTv_SdtSobre_Sobrexmlgenerado ; } set { gxTv_SdtSobre_Sobrexmlgenerado = value ; } }
@@ -59,8 +60,8 @@ namespace GeneXus.Programs
       public string gxTpr_Sobrerespuestadgi { get { return gxTv_SdtSobre_Sobrerespuestadgi ; } set { gxTv_SdtSobre_Sobrerespuestadgi = value ; } }
       public string gxTpr_Sobreconsultarespuestadgi { get { return gxTv_SdtSobre_Sobreconsultarespuestadgi ; } set { gxTv_SdtSobre_Sobreconsultarespuestadgi = value ; } }
       public string gxTpr_Sobreerrorws { get { return gxTv_SdtSobre_Sobreerrorws ; } set { gxTv_SdtSobre_Sobreerrorws = value ; } }
-      public string gxTpr_Sobreidunico { get { return gxTv_SdtSobre_Sobreidunico ; } set { gxTv_SdtSobre_Sobreidunico = value ; } }
-      public DateTime gxTpr_Sobrefechainvocaws { get { return gxTv_SdtSobre_Sobrefechainvocaws ; } set { gxTv_SdtSobre_Sobrefechainvocaws = value ; } }
+      public string gxTpr_Sobreidunico { get { return gxTv_SdtSobre_Sobreidunico ; } set { gxTv_SdtSobre_Sobreidunico_N = 0 ; gxTv_SdtSobre_Sobreidunico = value ; } }
+      public DateTime gxTpr_Sobrefechainvocaws { get { return gxTv_SdtSobre_Sobrefechainvocaws ; } set { gxTv_SdtSobre_Sobrefechainvocaws_N = 0 ; gxTv_SdtSobre_Sobrefechainvocaws = value ; } }
       public long gxTpr_Empresaid_Z { get { return gxTv_SdtSobre_Empresaid_Z ; } set { gxTv_SdtSobre_Empresaid_Z = value ; } }
       public long gxTpr_Sobreid_Z { get { return gxTv_SdtSobre_Sobreid_Z ; } set { gxTv_SdtSobre_Sobreid_Z = value ; } }
       public DateTime gxTpr_Sobrefecha_Z { get { return gxTv_SdtSobre_Sobrefecha_Z ; } set { gxTv_SdtSobre_Sobrefecha_Z = value ; } }

@@ -21,6 +21,7 @@ namespace GeneXus.Programs
          sobre.gxTpr_Sobreenviado = 0 ;
          sobre.gxTpr_Sobreconsultarealizada = 1 ;
          sobre.gxTpr_Sobreconsultafechahora = new DateTime( 2025, 3, 15, 8, 0, 0) ;
+         sobre.gxTpr_Sobrefechainvocaws = new DateTime( 2025, 3, 15, 7, 0, 0) ;
          sobre.gxTpr_Rechazo.Item( 1).gxTpr_Sobreglosa = "Firma vencida" ;
          sobre.gxTpr_Rechazo.Item( 2).gxTpr_Mode = "DLT" ;
          AddLine( sobre, "E07", "Fecha fuera de plazo") ;
@@ -32,7 +33,7 @@ namespace GeneXus.Programs
 
          sobre = new SdtSobre( context) ;
          LoadSobre( NewContext( ), sobre) ;
-         Assert.Equal( "BE 0 1 2025-03-15 08:00:00", string.Join( " ", sobre.gxTpr_Sobreestado, sobre.gxTpr_Sobreenviado, sobre.gxTpr_Sobreconsultarealizada, sobre.gxTpr_Sobreconsultafechahora.ToString( "yyyy-MM-dd HH:mm:ss"))) ;
+         Assert.Equal( "BE 0 1 2025-03-15 08:00:00 2025-03-15 07:00:00 0", string.Join( " ", sobre.gxTpr_Sobreestado, sobre.gxTpr_Sobreenviado, sobre.gxTpr_Sobreconsultarealizada, sobre.gxTpr_Sobreconsultafechahora.ToString( "yyyy-MM-dd HH:mm:ss"), sobre.gxTpr_Sobrefechainvocaws.ToString( "yyyy-MM-dd HH:mm:ss"), sobre.gxTpr_Sobrefechainvocaws_N)) ;
          Assert.Equal( "BE|0;E01=Firma vencida,E07=Fecha fuera de plazo", Stored( )) ;
       }
 
