@@ -235,7 +235,7 @@ namespace GeneXus.Programs
 
       public GxContentInfo GetContentInfo( )
       {
-         return (GxContentInfo)(null) ;
+         return null ;
       }
 
       public bool Reindex( )
@@ -278,7 +278,7 @@ namespace GeneXus.Programs
       protected void CONFIRM_0933( )
       {
          nGXsfl_33_idx = 0;
-         while ( nGXsfl_33_idx < ((System.Collections.ArrayList)(bcSobre.gxTpr_Rechazo)).Count )
+         while ( nGXsfl_33_idx < bcSobre.gxTpr_Rechazo.Count )
          {
             ReadRow0933( ) ;
             if ( StringUtil.RTrim( Gx_mode) == "" )
@@ -365,7 +365,7 @@ namespace GeneXus.Programs
                      }
                   }
                }
-               VarsToRow33( ((SdtSobre_Rechazo)bcSobre.gxTpr_Rechazo.Item(nGXsfl_33_idx))) ;
+               VarsToRow33( bcSobre.gxTpr_Rechazo.Item(nGXsfl_33_idx)) ;
             }
          }
       }
@@ -816,7 +816,7 @@ namespace GeneXus.Programs
       protected void ProcessNestedLevel0933( )
       {
          nGXsfl_33_idx = 0;
-         while ( nGXsfl_33_idx < ((System.Collections.ArrayList)(bcSobre.gxTpr_Rechazo)).Count )
+         while ( nGXsfl_33_idx < bcSobre.gxTpr_Rechazo.Count )
          {
             ReadRow0933( ) ;
             if ( StringUtil.RTrim( Gx_mode) == "" )
@@ -852,12 +852,12 @@ namespace GeneXus.Programs
                   }
                }
             }
-            KeyVarsToRow33( ((SdtSobre_Rechazo)bcSobre.gxTpr_Rechazo.Item(nGXsfl_33_idx))) ;
+            KeyVarsToRow33( bcSobre.gxTpr_Rechazo.Item(nGXsfl_33_idx)) ;
          }
          if ( AnyError == 0 )
          {
             nGXsfl_33_idx = 0;
-            while ( nGXsfl_33_idx < ((System.Collections.ArrayList)(bcSobre.gxTpr_Rechazo)).Count )
+            while ( nGXsfl_33_idx < bcSobre.gxTpr_Rechazo.Count )
             {
                ReadRow0933( ) ;
                if ( StringUtil.RTrim( Gx_mode) == "" )
@@ -880,7 +880,7 @@ namespace GeneXus.Programs
                {
                   Gx_mode = "UPD";
                   getByPrimaryKey0933( ) ;
-                  VarsToRow33( ((SdtSobre_Rechazo)bcSobre.gxTpr_Rechazo.Item(nGXsfl_33_idx))) ;
+                  VarsToRow33( bcSobre.gxTpr_Rechazo.Item(nGXsfl_33_idx)) ;
                }
             }
          }
@@ -1432,26 +1432,26 @@ namespace GeneXus.Programs
       protected void ReadRow0933( )
       {
          nGXsfl_33_idx = (short)(nGXsfl_33_idx+1);
-         RowToVars33( ((SdtSobre_Rechazo)bcSobre.gxTpr_Rechazo.Item(nGXsfl_33_idx)), 1) ;
+         RowToVars33( bcSobre.gxTpr_Rechazo.Item(nGXsfl_33_idx), 1) ;
       }
 
       protected void InitializeNonKey0932( )
       {
          A193SobreFecha = DateTime.MinValue;
-         A194SobreFechaHora = (DateTime)(DateTime.MinValue);
+         A194SobreFechaHora = DateTime.MinValue;
          A195SobreXMLGenerado = "";
          A197SobreIdReceptor = 0;
          A202SobreEnviado = 0;
          A210SobreEstado = "";
          A198SobreConsultaParm = "";
-         A199SobreConsultaFechaHora = (DateTime)(DateTime.MinValue);
+         A199SobreConsultaFechaHora = DateTime.MinValue;
          A200SobreConsultaRealizada = 0;
          A204SobreRespuestaDGI = "";
          A211SobreConsultaRespuestaDGI = "";
          A229SobreErrorWS = "";
          A322SobreIdUnico = "";
          n322SobreIdUnico = false;
-         A489SobreFechaInvocaWS = (DateTime)(DateTime.MinValue);
+         A489SobreFechaInvocaWS = DateTime.MinValue;
          n489SobreFechaInvocaWS = false;
       }
 
@@ -1513,9 +1513,9 @@ namespace GeneXus.Programs
          obj32.gxTpr_Sobreconsultarealizada_Z = Z200SobreConsultaRealizada;
          obj32.gxTpr_Sobreidunico_Z = Z322SobreIdUnico;
          obj32.gxTpr_Sobrefechainvocaws_Z = Z489SobreFechaInvocaWS;
-         obj32.gxTpr_Sobreid_N = (short)(Convert.ToInt16(n157SobreId));
-         obj32.gxTpr_Sobreidunico_N = (short)(Convert.ToInt16(n322SobreIdUnico));
-         obj32.gxTpr_Sobrefechainvocaws_N = (short)(Convert.ToInt16(n489SobreFechaInvocaWS));
+         obj32.gxTpr_Sobreid_N = Convert.ToInt16(n157SobreId);
+         obj32.gxTpr_Sobreidunico_N = Convert.ToInt16(n322SobreIdUnico);
+         obj32.gxTpr_Sobrefechainvocaws_N = Convert.ToInt16(n489SobreFechaInvocaWS);
          obj32.gxTpr_Mode = Gx_mode;
       }
 
@@ -1560,9 +1560,9 @@ namespace GeneXus.Programs
          Z200SobreConsultaRealizada = obj32.gxTpr_Sobreconsultarealizada_Z;
          Z322SobreIdUnico = obj32.gxTpr_Sobreidunico_Z;
          Z489SobreFechaInvocaWS = obj32.gxTpr_Sobrefechainvocaws_Z;
-         n157SobreId = (bool)(Convert.ToBoolean(obj32.gxTpr_Sobreid_N));
-         n322SobreIdUnico = (bool)(Convert.ToBoolean(obj32.gxTpr_Sobreidunico_N));
-         n489SobreFechaInvocaWS = (bool)(Convert.ToBoolean(obj32.gxTpr_Sobrefechainvocaws_N));
+         n157SobreId = Convert.ToBoolean(obj32.gxTpr_Sobreid_N);
+         n322SobreIdUnico = Convert.ToBoolean(obj32.gxTpr_Sobreidunico_N);
+         n489SobreFechaInvocaWS = Convert.ToBoolean(obj32.gxTpr_Sobrefechainvocaws_N);
          Gx_mode = obj32.gxTpr_Mode;
       }
 
@@ -1800,9 +1800,9 @@ namespace GeneXus.Programs
       {
          if ( AnyError == 0 )
          {
-            return (int)(0) ;
+            return 0 ;
          }
-         return (int)(1) ;
+         return 1 ;
       }
 
       public msglist GetMessages( )
@@ -1903,18 +1903,18 @@ namespace GeneXus.Programs
          sMode32 = "";
          Z193SobreFecha = DateTime.MinValue;
          A193SobreFecha = DateTime.MinValue;
-         Z194SobreFechaHora = (DateTime)(DateTime.MinValue);
-         A194SobreFechaHora = (DateTime)(DateTime.MinValue);
+         Z194SobreFechaHora = DateTime.MinValue;
+         A194SobreFechaHora = DateTime.MinValue;
          Z210SobreEstado = "";
          A210SobreEstado = "";
          Z198SobreConsultaParm = "";
          A198SobreConsultaParm = "";
-         Z199SobreConsultaFechaHora = (DateTime)(DateTime.MinValue);
-         A199SobreConsultaFechaHora = (DateTime)(DateTime.MinValue);
+         Z199SobreConsultaFechaHora = DateTime.MinValue;
+         A199SobreConsultaFechaHora = DateTime.MinValue;
          Z322SobreIdUnico = "";
          A322SobreIdUnico = "";
-         Z489SobreFechaInvocaWS = (DateTime)(DateTime.MinValue);
-         A489SobreFechaInvocaWS = (DateTime)(DateTime.MinValue);
+         Z489SobreFechaInvocaWS = DateTime.MinValue;
+         A489SobreFechaInvocaWS = DateTime.MinValue;
          Z205SobreMotivo = "";
          A205SobreMotivo = "";
          Z206SobreGlosa = "";
