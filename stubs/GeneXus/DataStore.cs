@@ -178,9 +178,8 @@ namespace GeneXus.Data.NTier
                cmd.ExecuteNonQuery( ) ;
                status[cursor] = 0 ;
             }
-            catch ( SqliteException e ) when ( e.SqliteExtendedErrorCode == 1555 )
+            catch ( SqliteException e ) when ( e.SqliteExtendedErrorCode == SQLitePCL.raw.SQLITE_CONSTRAINT_PRIMARYKEY )
             {
-               /* SQLITE_CONSTRAINT_PRIMARYKEY */
                status[cursor] = 1 ;
             }
          }
